@@ -24,6 +24,28 @@ static class Scenes
         return go;
     }
 
+    public static void Frames(int count, float seconds = 0.1f)
+    {
+        for (int i = 0; i < count; i++)
+            Host.Frame(seconds);
+    }
+
+    // The car as the triggers see it: tagged "Player", with a collider.
+    public static Collider Player()
+    {
+        var car = Make(name: "Player");
+        car.tag = "Player";
+        return car.AddComponent<BoxCollider>();
+    }
+
+    // A trigger zone with the script on it.
+    public static T Trigger<T>() where T : MonoBehaviour, new()
+    {
+        var zone = Make();
+        zone.AddComponent<BoxCollider>();
+        return zone.AddComponent<T>();
+    }
+
     // What the engine printed to the console while the action ran.
     public static string Printed(Action action)
     {
