@@ -114,52 +114,52 @@ public class levelmanager : MonoBehaviour
         }
     }
     /// <summary>
-    /// Each levelbuttonN sets progress to exactly N and saves it. Calling a lower one lowers the
-    /// saved value, but buttons already enabled this session stay enabled.
+    /// Each levelbuttonN raises progress to N and saves it. Calling a lower one keeps the higher
+    /// value.
     /// </summary>
     public void levelbutton1()
     {
-        levelmanage = 1;
+        levelmanage = Mathf.Max(levelmanage, 1);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton2()
     {
-        levelmanage = 2;
+        levelmanage = Mathf.Max(levelmanage, 2);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton3()
     {
-        levelmanage = 3;
+        levelmanage = Mathf.Max(levelmanage, 3);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton4()
     {
-        levelmanage = 4;
+        levelmanage = Mathf.Max(levelmanage, 4);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton5()
     {
-        levelmanage = 5;
+        levelmanage = Mathf.Max(levelmanage, 5);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton6()
     {
-        levelmanage = 6;
+        levelmanage = Mathf.Max(levelmanage, 6);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton7()
     {
-        levelmanage = 7;
+        levelmanage = Mathf.Max(levelmanage, 7);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton8()
     {
-        levelmanage = 8;
+        levelmanage = Mathf.Max(levelmanage, 8);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     public void levelbutton9()
     {
-        levelmanage = 9;
+        levelmanage = Mathf.Max(levelmanage, 9);
         PlayerPrefs.SetInt("level1", levelmanage);
     }
     

@@ -84,6 +84,9 @@ public class MenuTests
 
         levels.levelbutton9();
         Assert.Equal(9, PlayerPrefs.GetInt("level1", 0));
+        // Replaying an earlier level keeps the later progress.
+        levels.levelbutton1();
+        Assert.Equal(9, PlayerPrefs.GetInt("level1", 0));
         Host.Frame(0.02f);
         Assert.Contains("level10", Unlocked(levels));
     }
