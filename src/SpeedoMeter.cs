@@ -43,7 +43,7 @@ public class SpeedoMeter : MonoBehaviour
 
         // Lerp clamps t to 0..1, so the needle stops at -200 degrees from speed 24 (86 km/h); 12
         // gives -100.
-        float speedoMeterAngle = -Mathf.Lerp(0, 200, (((float)(m_Car.speed)) /24f));
+        float speedoMeterAngle = -Mathf.Lerp(0, 200, m_Car.speed / 24f);
         Quaternion targetRotation = Quaternion.Euler(0, 0, speedoMeterAngle);
 
         speedoMeterNeedle_texture.GetComponent<Image>().rectTransform.rotation = targetRotation;
