@@ -6,8 +6,6 @@ using UnityEngine;
 /// </summary>
 public class UnityAdsOnLoad : MonoBehaviour
 {
-	#region Ad Block
-
 	/// <summary>
 	/// The ad placement to wait for. If none is specified, the default ad placement is used.
 	/// </summary>
@@ -74,14 +72,9 @@ public class UnityAdsOnLoad : MonoBehaviour
 		Debug.Log(string.Format("Ads for {0} are available and ready.", placementName));
 	}
 
-	#endregion
-	#region Legacy Cleanup
-
 	// Prevents coroutines from continuing to run after the instance is destroyed.
 	void OnDestroy()
 	{
 		StopAllCoroutines();
 	}
-
-	#endregion
 }
