@@ -24,10 +24,10 @@ static class Scenes
         return go;
     }
 
-    public static void Frames(int count, float seconds = 0.1f)
+    public static void Frames(int count)
     {
         for (int i = 0; i < count; i++)
-            Host.Frame(seconds);
+            Host.Frame(0.1f);
     }
 
     // The car as the triggers see it: tagged "Player", with a collider.
